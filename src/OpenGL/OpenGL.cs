@@ -37,6 +37,12 @@ namespace OpenGL
 
 		// Flags for glBegin.
 		public const int GL_TRIANGLES				   = 0x0004;
+
+		// Flags for PIXELFORMATDESCRIPTOR.
+		public const int PFD_DOUBLEBUFFER			   = 0x0001;
+		public const int PFD_DRAW_TO_WINDOW			 = 0x0004;
+		public const int PFD_SUPPORT_OPENGL			 = 0x0020;
+		public const int PFD_TYPE_RGBA				  = 0;
         
         #region Opengl32
 		/* Old style enable. */
@@ -218,6 +224,25 @@ namespace OpenGL
 			return OpenGL_implementation______.OpenGL_implementation______._SetPixelFormat ( _hdc, iPixelFormat, ppfd );
 		}
         
+		/// <summary>
+		/// Sets a window's rendering context up, makes it current and stores it in contexts.
+		/// </summary>
+		public unsafe static void OpenGLInit ( nint Handle )
+		{
+			UInt32 _hdc = GetDC ( ( UInt32 ) Handle );
+			PIXELFORMATDESCRIPTOR pfd = new PIXELFORMATDESCRIPTOR ( );
+			pfd.nSize = ( UInt16 ) sizeof ( PIXELFORMATDESCRIPTOR );
+			pfd.nVersion = 1;
+			pfd.dwFlags = PFD_DRAW_TO_WINDOW | PFD_SUPPORT_OPENGL | PFD_DOUBLEBUFFER;
+			pfd.iPixelType = PFD_TYPE_RGBA;
+			pfd.cColorBits = 24;
+			pfd.cDepthBits = 24;
+			SetPixelFormat ( _hdc, ChoosePixelFormat ( _hdc, &pfd ), &pfd );
+			UInt32 _hgrlc = wglCreateContext ( _hdc );
+			wglMakeCurrent ( _hdc, _hgrlc );
+			OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ] = new OpenGL_implementation______.HandleInfo { _hdc = _hdc, _hgrlc = _hgrlc };
+		}
+
 		/// <summary>
 		/// Handle is the window key into contexts. The Dictionary indexer throws
 		/// KeyNotFoundException if no entry was stored for it.
