@@ -45,7 +45,7 @@ public class Window : System.Windows.Forms.Form
 		OpenGL.OpenGL.glViewport ( 0, 0, ClientSize.Width, ClientSize.Height );
 		OpenGL.OpenGL.glMatrixMode ( ( uint ) OpenGL.OpenGL.GL_PROJECTION );
 		OpenGL.OpenGL.glLoadIdentity ( );
-		OpenGL.OpenGL.gluPerspective ( 45.0, ( double ) ClientSize.Width / Math.Max ( ClientSize.Height, 1 ), 0.1, 100.0 );
+		OpenGL.OpenGL.gluPerspective ( 45.0, ( double ) ClientSize.Width / ClientSize.Height, 0.1, 100.0 );
 		OpenGL.OpenGL.glMatrixMode ( ( uint ) OpenGL.OpenGL.GL_MODELVIEW );
 		OpenGL.OpenGL.glClearColor ( 0.0f, 0.0f, 0.4f, 1.0f );
 		OpenGL.OpenGL.glClear ( ( uint ) ( OpenGL.OpenGL.GL_COLOR_BUFFER_BIT | OpenGL.OpenGL.GL_DEPTH_BUFFER_BIT ) );
