@@ -1,7 +1,8 @@
 /* Stand-in for the Windows host: the user32, gdi32, kernel32 and wgl calls that
  * src/OpenGL makes, done with Xlib and GLX. A DC is the X window itself, a pixel format
- * is the window's GLX-capable visual, a rendering context is an index into a table of
- * GLX contexts. The gl* calls resolve through this library's link to libGL. */
+ * is the window's GLX-capable visual, a rendering context is the address of its slot in a
+ * table of GLX contexts; handles are pointer-sized, as on Windows. The gl* calls resolve
+ * through this library's link to libGL. */
 #include <stdint.h>
 #include <dlfcn.h>
 #include <X11/Xlib.h>
@@ -20,7 +21,7 @@ static Display *open_display(void)
 }
 
 /* The window's own visual, with what GLX knows of it; NULL when none. */
-static XVisualInfo *window_visual(uint32_t hdc)
+static XVisualInfo *window_visual(uintptr_t hdc)
 {
 	XWindowAttributes attributes;
 	XVisualInfo template;
@@ -31,12 +32,12 @@ static XVisualInfo *window_visual(uint32_t hdc)
 	return XGetVisualInfo(display, VisualIDMask, &template, &count);
 }
 
-uint32_t GetDC(uint32_t hwnd)
+uintptr_t GetDC(uintptr_t hwnd)
 {
 	return hwnd;
 }
 
-int32_t ChoosePixelFormat(uint32_t hdc, const void *ppfd)
+int32_t ChoosePixelFormat(uintptr_t hdc, const void *ppfd)
 {
 	XVisualInfo *visual = window_visual(hdc);
 	int use_gl = 0;
@@ -49,7 +50,7 @@ int32_t ChoosePixelFormat(uint32_t hdc, const void *ppfd)
 	return format;
 }
 
-uint32_t SetPixelFormat(uint32_t hdc, int32_t format, const void *ppfd)
+uint32_t SetPixelFormat(uintptr_t hdc, int32_t format, const void *ppfd)
 {
 	XVisualInfo *visual = window_visual(hdc);
 	uint32_t done;
@@ -60,7 +61,16 @@ uint32_t SetPixelFormat(uint32_t hdc, int32_t format, const void *ppfd)
 	return done;
 }
 
-uint32_t wglCreateContext(uint32_t hdc)
+/* The table slot a rendering-context handle names; NULL when it names no live context. */
+static GLXContext *slot(uintptr_t hglrc)
+{
+	uintptr_t first = (uintptr_t)&contexts[1], last = (uintptr_t)&contexts[MAX_CONTEXTS];
+	if (hglrc < first || hglrc > last || (hglrc - first) % sizeof(GLXContext) || !*(GLXContext *)hglrc)
+		return NULL;
+	return (GLXContext *)hglrc;
+}
+
+uintptr_t wglCreateContext(uintptr_t hdc)
 {
 	XVisualInfo *visual = window_visual(hdc);
 	uint32_t i;
@@ -71,30 +81,29 @@ uint32_t wglCreateContext(uint32_t hdc)
 	if (i <= MAX_CONTEXTS)
 		contexts[i] = glXCreateContext(display, visual, NULL, True);
 	XFree(visual);
-	return i <= MAX_CONTEXTS && contexts[i] ? i : 0;
+	return i <= MAX_CONTEXTS && contexts[i] ? (uintptr_t)&contexts[i] : 0;
 }
 
-uint32_t wglMakeCurrent(uint32_t hdc, uint32_t hglrc)
+uint32_t wglMakeCurrent(uintptr_t hdc, uintptr_t hglrc)
 {
 	if (hglrc == 0)
 		return open_display() && glXMakeCurrent(display, None, NULL);
-	if (hglrc > MAX_CONTEXTS || !contexts[hglrc])
-		return 0;
-	return glXMakeCurrent(display, hdc, contexts[hglrc]);
+	return slot(hglrc) && glXMakeCurrent(display, hdc, *slot(hglrc));
 }
 
-uint32_t wglDeleteContext(uint32_t hglrc)
+uint32_t wglDeleteContext(uintptr_t hglrc)
 {
-	if (hglrc == 0 || hglrc > MAX_CONTEXTS || !contexts[hglrc])
+	GLXContext *context = slot(hglrc);
+	if (!context)
 		return 0;
-	if (glXGetCurrentContext() == contexts[hglrc])
+	if (glXGetCurrentContext() == *context)
 		glXMakeCurrent(display, None, NULL);
-	glXDestroyContext(display, contexts[hglrc]);
-	contexts[hglrc] = NULL;
+	glXDestroyContext(display, *context);
+	*context = NULL;
 	return 1;
 }
 
-uint32_t SwapBuffers(uint32_t hdc)
+uint32_t SwapBuffers(uintptr_t hdc)
 {
 	if (!open_display())
 		return 0;

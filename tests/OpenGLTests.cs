@@ -11,8 +11,9 @@ public class OpenGLTests
 			form.Show ( );
 			OpenGL.OpenGL.OpenGLInit ( form.Handle );
 			OpenGL_implementation______.HandleInfo info = OpenGL_implementation______.OpenGL_implementation______.contexts [ form.Handle ];
-			Assert.NotEqual ( 0u, info._hdc );
-			Assert.NotEqual ( 0u, info._hgrlc );
+			Assert.NotEqual ( ( nint ) 0, info._hdc );
+			Assert.NotEqual ( ( nint ) 0, info._hgrlc );
+			Assert.NotEqual ( 0u, OpenGL.OpenGL.wglMakeCurrent ( info._hdc, info._hgrlc ) );
 			OpenGL.OpenGL.OpenGLUninit ( form.Handle );
 		}
 	}

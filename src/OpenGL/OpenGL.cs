@@ -167,18 +167,18 @@ namespace OpenGL
         //win32 API
         
 		[System.Runtime.InteropServices.DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 SwapBuffers ( UInt32 _hdc );
+		public static extern  UInt32 SwapBuffers ( nint _hdc );
         
         #endregion
         
         #region User32
 		/// <summary>
-		/// Window and device-context handles are passed as UInt32 throughout this class. The DC
+		/// Window and device-context handles are passed as pointer-sized nint throughout this class. The DC
 		/// returned here is the one that ChoosePixelFormat, SetPixelFormat, wglCreateContext and
 		/// SwapBuffers take.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 GetDC ( UInt32 _hwnd );
+		public static extern  nint GetDC ( nint _hwnd );
         #endregion
         
         #region GDI32
@@ -188,7 +188,7 @@ namespace OpenGL
 		/// need an unsafe context.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("gdi32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public unsafe static extern  Int32 ChoosePixelFormat ( UInt32 _hdc, PIXELFORMATDESCRIPTOR* ppfd );
+		public unsafe static extern  Int32 ChoosePixelFormat ( nint _hdc, PIXELFORMATDESCRIPTOR* ppfd );
         
         #endregion
         
@@ -197,20 +197,20 @@ namespace OpenGL
 		/// The DC must already have its pixel format set, or creation fails and returns 0.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 wglCreateContext ( UInt32 _hdc );
+		public static extern  nint wglCreateContext ( nint _hdc );
 
 		/// <summary>
 		/// Binds the context to the calling thread. All gl* calls act on the thread's current
 		/// context, so this must precede them on the drawing thread.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 wglMakeCurrent ( UInt32 _hdc,  UInt32 _hglrc );
+		public static extern  UInt32 wglMakeCurrent ( nint _hdc,  nint _hglrc );
 
 		/// <summary>
 		/// The argument is a rendering-context handle from wglCreateContext, not a DC.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 wglDeleteContext ( UInt32 _hgrlc );
+		public static extern  UInt32 wglDeleteContext ( nint _hgrlc );
         #endregion
         
 		/// <summary>
@@ -218,7 +218,7 @@ namespace OpenGL
 		/// the process before the GDI call. The module handle is discarded, and each call adds a
 		/// load reference.
 		/// </summary>
-		public unsafe static UInt32 SetPixelFormat ( UInt32 _hdc, int iPixelFormat, PIXELFORMATDESCRIPTOR* ppfd )
+		public unsafe static UInt32 SetPixelFormat ( nint _hdc, int iPixelFormat, PIXELFORMATDESCRIPTOR* ppfd )
 		{
 			OpenGL_implementation______.OpenGL_implementation______.LoadLibrary ( "opengl32.dll" );
 			return OpenGL_implementation______.OpenGL_implementation______._SetPixelFormat ( _hdc, iPixelFormat, ppfd );
@@ -229,7 +229,7 @@ namespace OpenGL
 		/// </summary>
 		public unsafe static void OpenGLInit ( nint Handle )
 		{
-			UInt32 _hdc = GetDC ( ( UInt32 ) Handle );
+			nint _hdc = GetDC ( Handle );
 			PIXELFORMATDESCRIPTOR pfd = new PIXELFORMATDESCRIPTOR ( );
 			pfd.nSize = ( UInt16 ) sizeof ( PIXELFORMATDESCRIPTOR );
 			pfd.nVersion = 1;
@@ -238,7 +238,7 @@ namespace OpenGL
 			pfd.cColorBits = 24;
 			pfd.cDepthBits = 24;
 			SetPixelFormat ( _hdc, ChoosePixelFormat ( _hdc, &pfd ), &pfd );
-			UInt32 _hgrlc = wglCreateContext ( _hdc );
+			nint _hgrlc = wglCreateContext ( _hdc );
 			wglMakeCurrent ( _hdc, _hgrlc );
 			OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ] = new OpenGL_implementation______.HandleInfo { _hdc = _hdc, _hgrlc = _hgrlc };
 		}

@@ -7,7 +7,7 @@ namespace OpenGL_implementation______
 	/// </summary>
 	public class HandleInfo
 	{
-		public UInt32 _hdc;
-		public UInt32 _hgrlc;
+		public nint _hdc;
+		public nint _hgrlc;
 	}
 }

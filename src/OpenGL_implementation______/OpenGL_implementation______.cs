@@ -14,7 +14,7 @@ namespace OpenGL_implementation______
 		/// OpenGL.SetPixelFormat, which loads opengl32.dll before calling this.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("gdi32.dll", EntryPoint = "SetPixelFormat", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public unsafe static extern UInt32 _SetPixelFormat ( UInt32 _hdc, int iPixelFormat, OpenGL.PIXELFORMATDESCRIPTOR* ppfd );
+		public unsafe static extern UInt32 _SetPixelFormat ( nint _hdc, int iPixelFormat, OpenGL.PIXELFORMATDESCRIPTOR* ppfd );
 
 		/// <summary>
 		/// Rendering contexts keyed by window handle. The field is static, so it is shared by every
