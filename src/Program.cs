@@ -29,10 +29,10 @@ public class Window : System.Windows.Forms.Form
 	{
 		base.OnHandleCreated ( e );
 		OpenGL.OpenGL.OpenGLInit ( Handle );
-		OpenGL.OpenGL.glEnable ( ( uint ) OpenGL.OpenGL.GL_DEPTH_TEST );
-		OpenGL.OpenGL.glDepthFunc ( ( uint ) OpenGL.OpenGL.GL_LEQUAL );
+		OpenGL.OpenGL.glEnable ( OpenGL.OpenGL.GL_DEPTH_TEST );
+		OpenGL.OpenGL.glDepthFunc ( OpenGL.OpenGL.GL_LEQUAL );
 		OpenGL.OpenGL.glClearDepth ( 1.0 );
-		OpenGL.OpenGL.glHint ( ( uint ) OpenGL.OpenGL.GL_PERSPECTIVE_CORRECTION_HINT, ( uint ) OpenGL.OpenGL.GL_NICEST );
+		OpenGL.OpenGL.glHint ( OpenGL.OpenGL.GL_PERSPECTIVE_CORRECTION_HINT, OpenGL.OpenGL.GL_NICEST );
 	}
 
 	// The GL picture is the background.
@@ -43,18 +43,18 @@ public class Window : System.Windows.Forms.Form
 	protected override void OnPaint ( System.Windows.Forms.PaintEventArgs e )
 	{
 		OpenGL.OpenGL.glViewport ( 0, 0, ClientSize.Width, ClientSize.Height );
-		OpenGL.OpenGL.glMatrixMode ( ( uint ) OpenGL.OpenGL.GL_PROJECTION );
+		OpenGL.OpenGL.glMatrixMode ( OpenGL.OpenGL.GL_PROJECTION );
 		OpenGL.OpenGL.glLoadIdentity ( );
 		OpenGL.OpenGL.gluPerspective ( 45.0, ( double ) ClientSize.Width / ClientSize.Height, 0.1, 100.0 );
-		OpenGL.OpenGL.glMatrixMode ( ( uint ) OpenGL.OpenGL.GL_MODELVIEW );
+		OpenGL.OpenGL.glMatrixMode ( OpenGL.OpenGL.GL_MODELVIEW );
 		OpenGL.OpenGL.glClearColor ( 0.0f, 0.0f, 0.4f, 1.0f );
-		OpenGL.OpenGL.glClear ( ( uint ) ( OpenGL.OpenGL.GL_COLOR_BUFFER_BIT | OpenGL.OpenGL.GL_DEPTH_BUFFER_BIT ) );
+		OpenGL.OpenGL.glClear ( OpenGL.OpenGL.GL_COLOR_BUFFER_BIT | OpenGL.OpenGL.GL_DEPTH_BUFFER_BIT );
 		OpenGL.OpenGL.glLoadIdentity ( );
 		OpenGL.OpenGL.gluLookAt ( 0.0, 0.0, 5.0, 0.0, 0.0, 0.0, 0.0, 1.0, 0.0 );
 		OpenGL.OpenGL.glPushMatrix ( );
 		OpenGL.OpenGL.glTranslatef ( 0.0f, 0.0f, -1.0f );
 		OpenGL.OpenGL.glRotatef ( 30.0f, 0.0f, 0.0f, 1.0f );
-		OpenGL.OpenGL.glBegin ( ( uint ) OpenGL.OpenGL.GL_TRIANGLES );
+		OpenGL.OpenGL.glBegin ( OpenGL.OpenGL.GL_TRIANGLES );
 		OpenGL.OpenGL.glColor3f ( 1.0f, 0.0f, 0.0f );
 		OpenGL.OpenGL.glVertex3f ( -1.0f, -1.0f, 0.0f );
 		OpenGL.OpenGL.glColor3f ( 0.0f, 1.0f, 0.0f );

@@ -21,7 +21,7 @@ public class OpenGLTests
 	[Fact]
 	public void OpenGLUninit_of_a_window_never_set_up_throws ( )
 	{
-		Assert.Throws<System.Collections.Generic.KeyNotFoundException> ( ( ) => OpenGL.OpenGL.OpenGLUninit ( ( nint ) 1 ) );
+		Assert.Throws<System.Collections.Generic.KeyNotFoundException> ( ( ) => OpenGL.OpenGL.OpenGLUninit ( 1 ) );
 	}
 
 	[Fact]

@@ -30,8 +30,8 @@ namespace OpenGL
 		public const int GL_COLOR_BUFFER_BIT			= 0x4000;
 		/// <summary>
 		/// The buffer bits are separate flags and can be ORed to clear both in one glClear call,
-		/// e.g. 0x4000 | 0x0100 = 0x4100. These constants are int while the functions take uint, so
-		/// callers must cast.
+		/// e.g. 0x4000 | 0x0100 = 0x4100. These constants are int while the functions take uint; as
+		/// constants they convert without a cast.
 		/// </summary>
 		public const int GL_DEPTH_BUFFER_BIT		   = 0x0100;
 
