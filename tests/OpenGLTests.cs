@@ -12,8 +12,8 @@ public class OpenGLTests
 			OpenGL.OpenGL.OpenGLInit ( form.Handle );
 			OpenGL_implementation______.HandleInfo info = OpenGL_implementation______.OpenGL_implementation______.contexts [ form.Handle ];
 			Assert.NotEqual ( ( nint ) 0, info._hdc );
-			Assert.NotEqual ( ( nint ) 0, info._hgrlc );
-			Assert.NotEqual ( 0u, OpenGL.OpenGL.wglMakeCurrent ( info._hdc, info._hgrlc ) );
+			Assert.NotEqual ( ( nint ) 0, info._hglrc );
+			Assert.NotEqual ( 0u, OpenGL.OpenGL.wglMakeCurrent ( info._hdc, info._hglrc ) );
 			OpenGL.OpenGL.OpenGLUninit ( form.Handle );
 		}
 	}
@@ -44,7 +44,7 @@ public class OpenGLTests
 		window.Show ( );
 		OpenGL_implementation______.HandleInfo info = OpenGL_implementation______.OpenGL_implementation______.contexts [ window.Handle ];
 		window.Close ( );
-		Assert.Equal ( 0u, OpenGL.OpenGL.wglMakeCurrent ( info._hdc, info._hgrlc ) );
+		Assert.Equal ( 0u, OpenGL.OpenGL.wglMakeCurrent ( info._hdc, info._hglrc ) );
 	}
 
 	static int Pixel ( Window window, int x, int y )

@@ -210,7 +210,7 @@ namespace OpenGL
 		/// The argument is a rendering-context handle from wglCreateContext, not a DC.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-		public static extern  UInt32 wglDeleteContext ( nint _hgrlc );
+		public static extern  UInt32 wglDeleteContext ( nint _hglrc );
         #endregion
         
 		/// <summary>
@@ -238,9 +238,9 @@ namespace OpenGL
 			pfd.cColorBits = 24;
 			pfd.cDepthBits = 24;
 			SetPixelFormat ( _hdc, ChoosePixelFormat ( _hdc, &pfd ), &pfd );
-			nint _hgrlc = wglCreateContext ( _hdc );
-			wglMakeCurrent ( _hdc, _hgrlc );
-			OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ] = new OpenGL_implementation______.HandleInfo { _hdc = _hdc, _hgrlc = _hgrlc };
+			nint _hglrc = wglCreateContext ( _hdc );
+			wglMakeCurrent ( _hdc, _hglrc );
+			OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ] = new OpenGL_implementation______.HandleInfo { _hdc = _hdc, _hglrc = _hglrc };
 		}
 
 		/// <summary>
@@ -249,7 +249,7 @@ namespace OpenGL
 		/// </summary>
 		public static void OpenGLUninit ( nint Handle )
 		{
-			wglDeleteContext ( OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ]._hgrlc );
+			wglDeleteContext ( OpenGL_implementation______.OpenGL_implementation______.contexts [ Handle ]._hglrc );
 		}
 	}
 }

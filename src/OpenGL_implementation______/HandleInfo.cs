@@ -8,6 +8,6 @@ namespace OpenGL_implementation______
 	public class HandleInfo
 	{
 		public nint _hdc;
-		public nint _hgrlc;
+		public nint _hglrc;
 	}
 }
