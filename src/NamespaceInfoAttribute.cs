@@ -6,12 +6,9 @@ public class NamespaceInfoAttribute : System.Attribute
 
     public int count;
 
-    /// <summary>
-    /// a goes to count and b to Namespace.
-    /// </summary>
-    public NamespaceInfoAttribute(int a, string b)
+    public NamespaceInfoAttribute(int count, string namespaceName)
     {
-        count = a;
-        Namespace = b;
+        this.count = count;
+        Namespace = namespaceName;
     }
 }
