@@ -46,7 +46,7 @@ namespace OpenGL
         
         #region Opengl32
 		/* Old style enable. */
-		// void glEnable ( GLenuint cap ).
+		// void glEnable ( GLenum cap ).
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
 		public static extern void glEnable ( uint cap );
 
@@ -64,8 +64,8 @@ namespace OpenGL
 		public static extern void glHint ( uint target, uint mode );
 
 
-		/* Old style select mod. */
-		// void glMatrixMode ( GLenuint mode ).
+		/* Old style select mode. */
+		// void glMatrixMode ( GLenum mode ).
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
 		public static extern void glMatrixMode ( uint mode );
 
@@ -121,7 +121,7 @@ namespace OpenGL
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
 		public static extern void glPushMatrix ( );
 
-		/* Old style caclulate the matrix for moving. */
+		/* Old style calculate the matrix for moving. */
 		// void glTranslatef(GLfloat x, GLfloat y, GLfloat z).
 		[System.Runtime.InteropServices.DllImport("opengl32.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
 		public static extern void glTranslatef ( float x, float y, float z );
